@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class SwordsChoise : MonoBehaviour {
+
+	public bool True;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class itshome : MonoBehaviour {
+
+	public bool isHome;
+}
