@@ -14,7 +14,7 @@ public static class Program {
 		Scenes.Register();
 		Host.Load("Menu");
 		Host.Frame();
-		Print();
+		Print("Menu");
 		string line;
 		while ((line = Console.ReadLine()) != null) {
 			string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -29,10 +29,12 @@ public static class Program {
 				} else {
 					throw new FormatException();
 				}
+				string level = Application.loadedLevelName;
 				for (int i = 0; i < frames; i++) {
+					level = Application.loadedLevelName;
 					Host.Frame();
 				}
-				Print();
+				Print(level);
 			} catch (Exception e) when (e is FormatException || e is ArgumentException || e is IndexOutOfRangeException) {
 				Console.WriteLine("commands: click X Y, rclick X Y, key A, wait SECONDS");
 			}
@@ -43,8 +45,9 @@ public static class Program {
 		return float.Parse(word, CultureInfo.InvariantCulture);
 	}
 
-	static void Print () {
-		Console.WriteLine("[" + Application.loadedLevelName + "] " + string.Join(" | ", Host.Drawn));
+	// The level that the last frame drew, with its texts, and all that happened since the last print.
+	static void Print (string level) {
+		Console.WriteLine("[" + level + (Time.timeScale == 0 ? ", paused" : "") + "] " + string.Join(" | ", Host.Drawn));
 		foreach (IGrouping<string, string> happened in Host.Log.GroupBy(entry => entry)) {
 			Console.WriteLine("  " + happened.Key + (happened.Count() > 1 ? " (x" + happened.Count() + ")" : ""));
 		}
