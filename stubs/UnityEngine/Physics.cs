@@ -25,8 +25,9 @@ namespace UnityEngine {
 						exit = Math.Abs(start) > half ? float.NegativeInfinity : exit;
 						continue;
 					}
-					float near = Math.Min((-half - start) / step, (half - start) / step);
-					exit = Math.Min(exit, Math.Max((-half - start) / step, (half - start) / step));
+					float low = (-half - start) / step, high = (half - start) / step;
+					float near = Math.Min(low, high);
+					exit = Math.Min(exit, Math.Max(low, high));
 					if (near > enter) {
 						enter = near;
 						normal = new Vector3();
