@@ -24,7 +24,9 @@ public class Ai_Tank : MonoBehaviour
 	
 	void Start()
 	{	Targets = GameObject.FindGameObjectsWithTag("Object");
-		Target = Targets[0].transform;
+		if(Targets.Length > 0){
+			Target = Targets[0].transform;
+		}
 	}
 	void Update()
 	{	
@@ -63,7 +65,7 @@ public class Ai_Tank : MonoBehaviour
 		for(int i = 0; i < Targets.Length; i++){
 			// Distance is recomputed only next frame, so several closer entries may take turns
 			// before the choice settles on the nearest.
-			if(Vector3.Distance(Targets[i].transform.position, transform.position) < Distance){// check nearest targets
+			if(Targets[i] != null && Vector3.Distance(Targets[i].transform.position, transform.position) < Distance){// check nearest targets
 				Target = Targets[i].transform;
 			}	
 		}

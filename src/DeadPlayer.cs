@@ -103,7 +103,7 @@ Weap.Weapons[4] = 0;
 				  
 				  //загрузим мюение
 				  
-if (GameObject.FindGameObjectWithTag("IsBuild") == false)
+if (GameObject.FindGameObjectWithTag("IsBuild") == false || !GameObject.FindGameObjectWithTag("IsBuild").GetComponent<itshome>().isHome)
 				  
 				  {
 				  
@@ -123,6 +123,8 @@ if (GameObject.FindGameObjectWithTag("IsBuild") == false)
 				transform.position = new Vector3( GameObject.FindGameObjectWithTag("IsBuild").transform.position.x, GameObject.FindGameObjectWithTag("IsBuild").transform.position.y + 10, GameObject.FindGameObjectWithTag("IsBuild").transform.position.z);
 				
 				Dead = false;
+				
+				Res.resorse[3] = 100;
 				
 				Timer = 5;
 				

@@ -143,7 +143,7 @@ Application.OpenURL("https://store.example/developer?id=studio");
 
 
 
-if (PlayerPrefs.GetInt("FirstIfTrue") > 0 || i == 0)
+if (PlayerPrefs.GetInt("FirstIfTrue") > 0)
 			
 			   {
 			

@@ -8,6 +8,7 @@ public class ScreensTest : GameTest {
 
 	[Fact]
 	public void PlayShowsLoadingThenLoadsLevelTwo () {
+		PlayerPrefs.SetInt("FirstIfTrue", 1);
 		Load("Menu");
 		Click(400, 180);
 		Host.Frame();
@@ -19,8 +20,7 @@ public class ScreensTest : GameTest {
 	}
 
 	[Fact]
-	public void NegativeFirstIfTrueLoadsComics () {
-		PlayerPrefs.SetInt("FirstIfTrue", -1);
+	public void FirstLaunchLoadsComics () {
 		Load("Menu");
 		Click(400, 180);
 		Wait(40);

@@ -34,6 +34,20 @@ public class WorldTest : GameTest {
 		Wait(5.1f);
 		Near(new Vector3(10, 10, 10), GameObject.FindWithTag("Player").transform.position);
 		Assert.Equal("game", Application.loadedLevelName);
+		Host.Frame();
+		Assert.False(Get<DeadPlayer>("Player").Dead);
+		Assert.Equal(100, Get<Resors>("Player").resorse[3]);
+	}
+
+	[Fact]
+	public void DeathBesideABuildingThatIsNotHomeLoadsMenu () {
+		Load("game");
+		GameObject building = new GameObject("Building");
+		building.tag = "IsBuild";
+		building.AddComponent<itshome>();
+		Get<Resors>("Player").resorse[3] = 0;
+		Wait(5.1f);
+		Assert.Equal("Menu", Application.loadedLevelName);
 	}
 
 	static Vector3[] Blocks () {
