@@ -33,7 +33,6 @@ public class Book : MonoBehaviour {
 		}
 	}
 	void OnGUI(){
-		Vector3 fwd = MyCamera.transform.TransformDirection (Vector3.forward);
 		if(CraftNow==true && NotMoney==false){
 			if(GUI.RepeatButton(new Rect(Screen.width/200,Screen.height/200,Screen.width/6.5f,Screen.height/10.5f), "Ok",ButtonStyle)){
 				CamSound.audio.PlayOneShot(Click);
